@@ -1,0 +1,15 @@
+using System;
+
+namespace CyneVik.GameConstructor
+{
+    /// <summary>
+    /// Marker only: carries no data, just flags a field.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Field)]
+    public class DoNotExportAttribute : Attribute
+    {
+        public DoNotExportAttribute()
+        {
+        }
+    }
+}
